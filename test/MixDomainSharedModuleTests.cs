@@ -9,6 +9,7 @@ using Volo.Abp.Localization;
 using Volo.Abp.Localization.ExceptionHandling;
 using Volo.Abp.Validation;
 using Volo.Abp.Validation.Localization;
+using Volo.Abp.VirtualFileSystem;
 using Xunit;
 using Zalvotia.Ics.Mix.Localization;
 using Zalvotia.Ics.Mix.Records.Etos;
@@ -54,6 +55,15 @@ namespace Zalvotia.Ics.Mix
             var baseType = Assert.Single(mix.BaseResourceTypes);
             Assert.Equal(typeof(AbpValidationResource), baseType);
             Assert.Contains(resources.Values, r => r.ResourceType == baseType);
+        }
+
+        [Fact]
+        public void Mix_Json_Ships_Embedded_At_Resource_Path()
+        {
+            var path = Options<AbpLocalizationOptions>().Resources["Mix"].VirtualJsonPaths.Single() + "/en.json";
+            var file = Options<AbpVirtualFileSystemOptions>().FileSets.Select(f => f.GetFileInfo(path)).Single(f => f.Exists);
+            using var stream = file.CreateReadStream();
+            Assert.Equal("en", JsonDocument.Parse(stream).RootElement.GetProperty("culture").GetString());
         }
 
         [Fact]
